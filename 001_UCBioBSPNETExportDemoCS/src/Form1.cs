@@ -61,7 +61,7 @@ namespace UCBioBSP.NET_ExportDemoCS
                     // bytes.
                     UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.INPUT_FIR inputFIR = new UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.INPUT_FIR();
 
-                    inputFIR.Form = UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.INPUT_FIR_FORM.HANDLE;
+                    inputFIR.Form = UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.INPUT_FIR_FORM.FIR_HANDLE;
                     inputFIR.InputFIR.FIRinBSP = hFIR;
 
                     UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Export.EXPORT_DATA templateData = new UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Export.EXPORT_DATA();
@@ -176,7 +176,7 @@ namespace UCBioBSP.NET_ExportDemoCS
                     if (ret == (uint)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
                     {
                         UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.INPUT_FIR inputFIR = new UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.INPUT_FIR();
-                        inputFIR.Form = UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.INPUT_FIR_FORM.HANDLE;
+                        inputFIR.Form = UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.INPUT_FIR_FORM.FIR_HANDLE;
                         inputFIR.InputFIR.FIRinBSP = hFIR;
 
                         bool isVerify;
