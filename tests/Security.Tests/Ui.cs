@@ -101,7 +101,7 @@ namespace Security.Tests
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
         }
 
-        static void Press(Form dialog, params string[] texts)
+        public static void Press(Form dialog, params string[] texts)
         {
             Find<Button>(dialog).First(b => texts.Contains(b.Text.Replace("&", ""))).PerformClick();
         }
