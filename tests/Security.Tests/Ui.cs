@@ -65,14 +65,14 @@ namespace Security.Tests
             });
         }
 
-        /// <summary>Answers the next message box with the button of this text; returns its text.</summary>
-        public static Func<string> Reply(string button)
+        /// <summary>Answers the next message box with OK; gives its message (Mono's message box keeps it in msgbox_text).</summary>
+        public static Func<string> Acknowledge()
         {
             string message = null;
             Answer(dialog =>
             {
-                message = string.Join(" ", Find<Label>(dialog).Select(l => l.Text)) + dialog.Text;
-                Press(dialog, button);
+                message = Get<string>(dialog, "msgbox_text");
+                Press(dialog, "OK");
             });
             return () => message;
         }
