@@ -34,6 +34,18 @@ namespace Security.Tests
             Ui.PumpUntil(() => Ui.Get<Button>(form, "btnIdentify").Enabled);
         }
 
+        /// <summary>
+        /// Stop clicked before the worker's first Invoke is pumped, so the search ends at its first
+        /// callback. Stop gives the button back at once, so the worker's end is awaited by time.
+        /// </summary>
+        static void IdentifyAndStop(Form1 form)
+        {
+            Ui.Click(form, "btnIdentify");
+            Ui.Click(form, "btnStop");
+            Ui.PumpUntil(() => Ui.Text(form, "lblIdentifyTime") != "0");
+            Ui.Pump(500);
+        }
+
         static void DeleteRow(Form1 form, int row)
         {
             Ui.Get<ListView>(form, "lsvUser").Items[row].Selected = true;
@@ -95,10 +107,7 @@ namespace Security.Tests
         {
             using (Form1 form = StartWithTwoUsers())
             {
-                Ui.Finger("finger-B");
-                Ui.Click(form, "btnIdentify");
-                Ui.Click(form, "btnStop");
-                Ui.PumpUntil(() => Ui.Text(form, "lblIdentifyTime") != "0");
+                IdentifyAndStop(form);
 
                 Assert.Equal(1, Ui.Get<ProgressBar>(form, "pgbIdentify").Value);
                 Assert.Empty(Rows(form, "lsvResult"));
@@ -114,9 +123,7 @@ namespace Security.Tests
                 DeleteRow(form, 0);
                 Assert.Equal("Total data count: 3", Ui.Text(form, "lblTotalCount"));
 
-                Ui.Click(form, "btnIdentify");
-                Ui.Click(form, "btnStop");
-                Ui.PumpUntil(() => Ui.Text(form, "lblIdentifyTime") != "0");
+                IdentifyAndStop(form);
                 Assert.StartsWith("Index:1,UserID:1, FP ID:1, Sample#:1,", Ui.Text(form, "lblIdentifyStatus"));
 
                 DeleteRow(form, 2);

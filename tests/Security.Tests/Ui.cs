@@ -77,6 +77,16 @@ namespace Security.Tests
             return () => message;
         }
 
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
         public static void PumpUntil(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(20);
