@@ -63,7 +63,7 @@ namespace UNIONCOMM.SDK.UCBioBSP
                 fir = null;
                 if (templateData.Length != Lengths[(int)templateType] || templateData[0] != (byte)templateType) return Error.INVALID_TEMPLATE;
 
-                byte[] features = new byte[32];
+                byte[] features = new byte[FeatureLength];
                 Array.Copy(templateData, 2, features, 0, features.Length);
                 fir = new Type.HFIR(templateData[1], features, 1);
                 return Error.NO_ERROR;

@@ -13,8 +13,8 @@ namespace UNIONCOMM.SDK.UCBioBSP
         public class FastSearch
         {
             private const string FileMagic = "UFSDB1";
-            /// <summary>Bytes of one entry in the file: ID, finger, sample and 32 bytes of features.</summary>
-            private const long EntrySize = 38;
+            /// <summary>Bytes of one entry in the file: ID, finger, sample and the features.</summary>
+            private const long EntrySize = 4 + 1 + 1 + FeatureLength;
 
             /// <summary>The DB; null until InitEngine.</summary>
             private List<Entry> entries;
@@ -150,7 +150,7 @@ namespace UNIONCOMM.SDK.UCBioBSP
                         for (int i = 0; i < count; i++)
                         {
                             FP_INFO info = new FP_INFO { ID = reader.ReadUInt32(), FingerID = reader.ReadByte(), SampleNumber = reader.ReadByte() };
-                            loaded.Add(new Entry { Info = info, Features = reader.ReadBytes(32) });
+                            loaded.Add(new Entry { Info = info, Features = reader.ReadBytes(FeatureLength) });
                         }
                     }
                 }

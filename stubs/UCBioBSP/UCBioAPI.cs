@@ -16,6 +16,8 @@ namespace UNIONCOMM.SDK.UCBioBSP
         internal const short ReaderNameID = 1;
         /// <summary>Scores run from 0 to 100; a comparison at or above this matches.</summary>
         internal const uint MatchThreshold = 80;
+        /// <summary>Bytes of features: a SHA-256 hash.</summary>
+        internal const int FeatureLength = 32;
 
         /// <summary>The ID OpenDevice succeeded with, or null while no device is open.</summary>
         private short? openedDeviceID;
