@@ -55,11 +55,17 @@ namespace Security.Tests
             timer.Start();
         }
 
-        /// <summary>Answers the next file dialog with this path.</summary>
+        /// <summary>
+        /// Answers the next file dialog with this path, given from the home folder: Mono's dialog opens on
+        /// the folder it remembers, or on the desktop when that is gone, and refuses any path while the
+        /// folder it stands in does not exist. Its Personal place is no Button, so its OnClick is called.
+        /// </summary>
         public static void ChooseFile(string path)
         {
             Answer(dialog =>
             {
+                Control personal = Find<Control>(dialog).First(c => c.Text == "Personal");
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(personal, new object[] { EventArgs.Empty });
                 Find<ComboBox>(dialog).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 Press(dialog, "Save", "Open");
             });
