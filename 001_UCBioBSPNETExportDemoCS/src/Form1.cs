@@ -153,9 +153,13 @@ namespace UCBioBSP.NET_ExportDemoCS
 
                 for (int i = 0; i < str_Data.Length; i++)
                 {
-                    // Each token must be a decimal number from 0 to 255. Convert.ToByte throws on
-                    // anything else.
-                    templateData[i] = Convert.ToByte(str_Data[i]);
+                    // Each token must be a decimal number from 0 to 255; a file with anything else
+                    // is no template.
+                    if (!byte.TryParse(str_Data[i], out templateData[i]))
+                    {
+                        lblStatus.Text = "Failed to read the template file!";
+                        return;
+                    }
                 }
 
                 short deviceID = 255;

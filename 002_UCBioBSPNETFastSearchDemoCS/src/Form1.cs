@@ -16,6 +16,11 @@ namespace UCBioBSP.NET_FastSearchDemoCS
 
         private bool m_bStopFlag;
         /// <summary>
+        /// Set while an identify thread runs, until its last Invoke; Stop gives the button back
+        /// before the stopped search has ended.
+        /// </summary>
+        private bool m_bIsIdentifying;
+        /// <summary>
         /// Mirror of the lsvUser rows, looked up by the engine's MatchedIndex in the search
         /// callback, so its order must follow the engine's entry order.
         /// </summary>
@@ -64,6 +69,13 @@ namespace UCBioBSP.NET_FastSearchDemoCS
         private void btnEnroll_Click(object sender, EventArgs e)
         {
             short nDeviceID = 255;
+            // The User ID is checked before the device is opened, so a bad one leaves it closed.
+            UInt32 userID;
+            if (!UInt32.TryParse(txtUserID.Text, out userID))
+            {
+                this.SetStatusText("Invalid User ID!");
+                return;
+            }
             UInt32 retVal = m_UCBioAPI.OpenDevice(nDeviceID);
             if (retVal != 0)
             {
@@ -82,8 +94,7 @@ namespace UCBioBSP.NET_FastSearchDemoCS
                 enrollFIR.InputFIR.FIRinBSP = internFIR;
 
                 UCBioAPI.FastSearch.FP_INFO[] fpInfo;
-                // txtUserID must hold a non-negative integer, or Convert throws here.
-                retVal = m_FastSearch.AddFIR(enrollFIR, Convert.ToUInt32(txtUserID.Text), out fpInfo);//1st parameter is user ID
+                retVal = m_FastSearch.AddFIR(enrollFIR, userID, out fpInfo);//1st parameter is user ID
 
                 if (retVal == 0)
                 {
@@ -142,8 +153,8 @@ namespace UCBioBSP.NET_FastSearchDemoCS
                     UInt32 fpCount;
                     m_FastSearch.GetFpCount(out fpCount);
                     // The last Value set is fpCount - 1, so this makes the bar end full; for 10
-                    // entries, Maximum 9 and Values 0..9.
-                    this.pgbUser.Maximum = (int)fpCount - 1;
+                    // entries, Maximum 9 and Values 0..9. An empty DB gives Maximum 0.
+                    this.pgbUser.Maximum = Math.Max((int)fpCount - 1, 0);
                     this.pgbUser.Value = 0;
 
                     for (UInt32 i = 0; i < fpCount; i++)
@@ -179,7 +190,14 @@ namespace UCBioBSP.NET_FastSearchDemoCS
             if (sfdlg.ShowDialog() == DialogResult.OK)
             {
                 UInt32 retVal = m_FastSearch.SaveDBToFile(sfdlg.FileName);
-                this.SetStatusText("Successfully saved to file!");
+                if (retVal == 0)
+                {
+                    this.SetStatusText("Successfully saved to file!");
+                }
+                else
+                {
+                    this.SetStatusText(string.Format("Failed to save database to file (Error : {0})", retVal));
+                }
             }
         }
 
@@ -213,6 +231,12 @@ namespace UCBioBSP.NET_FastSearchDemoCS
 
         private void btnIdentify_Click(object sender, EventArgs e)
         {
+            if (m_bIsIdentifying)
+            {
+                return;
+            }
+            m_bIsIdentifying = true;
+
             UInt32 fpCount;
             m_FastSearch.GetFpCount(out fpCount);
             // The callback advances the bar by one per call, up to this count.
@@ -319,7 +343,7 @@ namespace UCBioBSP.NET_FastSearchDemoCS
 
 			// Reached on every path, including a failed device open, so the button is always
 			// re-enabled.
-			this.Invoke(new MethodInvoker(delegate { btnIdentify.Enabled = true; }));
+			this.Invoke(new MethodInvoker(delegate { m_bIsIdentifying = false; btnIdentify.Enabled = true; }));
         }
 
         private UInt32 MyFastSearchCallBack(ref UCBioAPI.FastSearch.CALLBACK_PARAM_0 pParam0, IntPtr pUserParam)

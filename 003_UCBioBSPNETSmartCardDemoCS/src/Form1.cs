@@ -252,6 +252,8 @@ namespace UCBioBSP.NET_SmartCardDemoCS
                 }
                 else
                 {
+                    // The old device is closed already, so none is open now.
+                    this.m_nLastOpenedDeviceID = 0;
                     this.DisplayError("Failed to open device!", error);
                 }
             }

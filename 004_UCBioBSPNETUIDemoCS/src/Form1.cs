@@ -52,10 +52,10 @@ namespace UCBioBSP.NET_UIDemoCS
             ucBioAPI.CloseDevice(openedDeviceID);
 
             UCBioAPI.Type.HFIR capturedFIR = new UCBioAPI.Type.HFIR();
-            ModifyWindowOption(true);
 
             try
             {
+                ModifyWindowOption(true);
                 UInt32 ret = ucBioAPI.OpenDevice(nDeviceID);
                 if (ret == 0u)
                 {
@@ -107,10 +107,10 @@ namespace UCBioBSP.NET_UIDemoCS
             enrollInitInfo.EnrollCallBackInfo.CallBackFunction = enrollCallback;
 
             ucBioAPI.SetEnrollInitInfo(enrollInitInfo);
-            ModifyWindowOption(false);
 
             try
             {
+                ModifyWindowOption(false);
 
                 UInt32 ret = ucBioAPI.OpenDevice(nDeviceID);
                 if (ret == 0u)
@@ -258,8 +258,8 @@ namespace UCBioBSP.NET_UIDemoCS
             //fingerprint color
             option2.FPForeColor = new byte[3];
             // Each colour box must hold a whole number from 0 to 255, since Convert.ToByte throws
-            // on empty, non-numeric or larger text. ModifyWindowOption runs before the try in both
-            // click handlers, so such an exception is not caught there.
+            // on empty, non-numeric or larger text. ModifyWindowOption runs inside the try in both
+            // click handlers, which show such an exception as a failure.
             option2.FPForeColor[0] = Convert.ToByte(txtFpColorR.Text);
             option2.FPForeColor[1] = Convert.ToByte(txtFpColorG.Text);
             option2.FPForeColor[2] = Convert.ToByte(txtFpColorB.Text);

@@ -106,6 +106,17 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void ImportOfAFileThatIsNoTemplateIsRefused()
+        {
+            string path = Ui.TempFile(".uct");
+            File.WriteAllText(path, "not a template");
+            using (Form1 form = Start())
+            {
+                Assert.Equal("Failed to read the template file!", Import(form, "400", path));
+            }
+        }
+
+        [Fact]
         public void OkClosesTheWindow()
         {
             Form1 form = Start();

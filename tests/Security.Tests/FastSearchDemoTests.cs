@@ -36,12 +36,14 @@ namespace Security.Tests
 
         /// <summary>
         /// Stop clicked before the worker's first Invoke is pumped, so the search ends at its first
-        /// callback. Stop gives the button back at once, so the worker's end is awaited by time.
+        /// callback; Identify clicked again at once starts no second search. Stop gives the button
+        /// back at once, so the worker's end is awaited by time.
         /// </summary>
         static void IdentifyAndStop(Form1 form)
         {
             Ui.Click(form, "btnIdentify");
             Ui.Click(form, "btnStop");
+            Ui.Click(form, "btnIdentify");
             Ui.PumpUntil(() => Ui.Text(form, "lblIdentifyTime") != "0");
             Ui.Pump(500);
         }
@@ -149,6 +151,26 @@ namespace Security.Tests
                 Assert.Equal(new[] { "1,1,0", "1,1,1", "2,1,0", "2,1,1" }, Rows(form, "lsvUser"));
                 Identify(form, "finger-B");
                 Assert.Equal(new[] { "2,1,0" }, Rows(form, "lsvResult"));
+
+                string empty = Ui.TempFile(".UFS");
+                Ui.Click(form, "btnClearDB");
+                Ui.ChooseFile(empty);
+                Ui.Click(form, "btnSaveDB");
+                Ui.ChooseFile(empty);
+                Ui.Click(form, "btnLoadDB");
+                Assert.Equal("Successfully loaded from file", Ui.Text(form, "lblStatus"));
+                Assert.Empty(Rows(form, "lsvUser"));
+            }
+        }
+
+        [Fact]
+        public void SaveDBShowsAFailedSave()
+        {
+            using (Form1 form = StartWithTwoUsers())
+            {
+                Ui.ChooseFile("/proc/no-db-here.UFS");
+                Ui.Click(form, "btnSaveDB");
+                Assert.Matches(@"^Failed to save database to file \(Error : [1-9]\d*\)$", Ui.Text(form, "lblStatus"));
             }
         }
 

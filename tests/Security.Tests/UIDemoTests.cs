@@ -91,6 +91,20 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void CaptureAndEnrollWithAColourThatIsNoByteFail()
+        {
+            Ui.Finger("alice-right-index");
+            using (Form1 form = Ui.Show(new Form1()))
+            {
+                Ui.Get<TextBox>(form, "txtFpColorR").Text = "";
+                Ui.Click(form, "btnCapture");
+                Assert.StartsWith("Capture Function Failed - ", Ui.Text(form, "txtStatus"));
+                Ui.Click(form, "btnEnroll");
+                Assert.StartsWith("Enroll Function Failed - ", Ui.Text(form, "txtStatus"));
+            }
+        }
+
+        [Fact]
         public void StyleFlagsReachTheWindowOption()
         {
             Ui.Finger("alice-right-index");
