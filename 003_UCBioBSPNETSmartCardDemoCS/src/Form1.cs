@@ -95,14 +95,14 @@ namespace UCBioBSP.NET_SmartCardDemoCS
                 byte sector = Convert.ToByte(this.txtSector.Text);
                 byte block = Convert.ToByte(this.txtBlock.Text);
                 byte[] key = null;
-                UCBioAPI.SmartCard.AUTH_MODE auth_mode = this.GetAuthModeAndKey(out key);
+                UCBioAPI.SmartCard.AUTH_MODE authMode = this.GetAuthModeAndKey(out key);
                 byte[] data = null;
-                uint num = this.m_SmartCard.ReadBlock(sector, block, out data, key, auth_mode, UCBioAPI.SmartCard.LED_MODE.LED_ON);
+                uint retVal = this.m_SmartCard.ReadBlock(sector, block, out data, key, authMode, UCBioAPI.SmartCard.LED_MODE.LED_ON);
                 // On failure all 16 fields are reset to "00", so old data is not mistaken for a
                 // fresh read.
-                if (num != 0)
+                if (retVal != 0)
                 {
-                    this.DisplayError("Failed to execute!", num);
+                    this.DisplayError("Failed to execute!", retVal);
                     this.txtBlockData1.Text = string.Format("{0:X2}", 0);
                     this.txtBlockData2.Text = string.Format("{0:X2}", 0);
                     this.txtBlockData3.Text = string.Format("{0:X2}", 0);
@@ -149,25 +149,23 @@ namespace UCBioBSP.NET_SmartCardDemoCS
                 // ReadSerial replaces this array through out, so the displayed length follows the
                 // returned array, not 4.
                 byte[] serial = new byte[4];
-                uint num = this.m_SmartCard.ReadSerial(out serial, UCBioAPI.SmartCard.LED_MODE.LED_ON);
-                if (num != 0)
+                uint retVal = this.m_SmartCard.ReadSerial(out serial, UCBioAPI.SmartCard.LED_MODE.LED_ON);
+                if (retVal != 0)
                 {
-                    this.DisplayError("Failed to execute!", num);
+                    this.DisplayError("Failed to execute!", retVal);
                     // The failure text uses commas, unlike the space-separated success format.
                     this.txtSerial.Text = string.Format("00, 00, 00, 00", new object[0]);
                 }
                 else
                 {
-                    string str = null;
-                    string str2 = null;
+                    string serialText = null;
                     // Each byte becomes two hex digits and a space, so {0x1A, 0x02} gives "1A 02
                     // ". The text starts as null, so an empty serial leaves the box blank.
                     for (int i = 0; i < serial.Length; i++)
                     {
-                        str2 = string.Format("{0:X2} ", serial[i]);
-                        str = str + str2;
+                        serialText = serialText + string.Format("{0:X2} ", serial[i]);
                     }
-                    this.txtSerial.Text = str;
+                    this.txtSerial.Text = serialText;
                 }
             }
         }
@@ -176,10 +174,10 @@ namespace UCBioBSP.NET_SmartCardDemoCS
         {
             if (this.m_nLastOpenedDeviceID != 0)
             {
-                uint num = this.m_SmartCard.RFPowerOff();
-                if (num != 0)
+                uint retVal = this.m_SmartCard.RFPowerOff();
+                if (retVal != 0)
                 {
-                    this.DisplayError("Failed to RFPowerOff!", num);
+                    this.DisplayError("Failed to RFPowerOff!", retVal);
                 }
                 else
                 {
@@ -198,10 +196,10 @@ namespace UCBioBSP.NET_SmartCardDemoCS
             this.btnWriteBlock.Enabled = false;
             if (this.m_nLastOpenedDeviceID != 0)
             {
-                uint num = this.m_SmartCard.RFPowerOn();
-                if (num != 0)
+                uint retVal = this.m_SmartCard.RFPowerOn();
+                if (retVal != 0)
                 {
-                    this.DisplayError("Failed to RFPowerOn!", num);
+                    this.DisplayError("Failed to RFPowerOn!", retVal);
                 }
                 else
                 {
@@ -220,16 +218,16 @@ namespace UCBioBSP.NET_SmartCardDemoCS
                 // Each field is parsed as hex and cut to its low 8 bits, so "1FF" becomes 511 and
                 // then 0xFF. The data boxes start empty, and an empty or non-hex field throws
                 // before anything is written.
-                byte[] numArray = new byte[] { 
+                byte[] data = new byte[] { 
                     (byte)Convert.ToInt64(this.txtBlockData1.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData2.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData3.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData4.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData5.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData6.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData7.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData8.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData9.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData10.Text, 0x10), 
                     (byte)Convert.ToInt64(this.txtBlockData11.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData12.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData13.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData14.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData15.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData16.Text, 0x10)
                  };
                 byte[] key = null;
-                UCBioAPI.SmartCard.AUTH_MODE auth_mode = this.GetAuthModeAndKey(out key);
-                uint num = this.m_SmartCard.WriteBlock(sector, block, numArray, key, auth_mode, UCBioAPI.SmartCard.LED_MODE.LED_ON);
-                if (num != 0)
+                UCBioAPI.SmartCard.AUTH_MODE authMode = this.GetAuthModeAndKey(out key);
+                uint retVal = this.m_SmartCard.WriteBlock(sector, block, data, key, authMode, UCBioAPI.SmartCard.LED_MODE.LED_ON);
+                if (retVal != 0)
                 {
-                    this.DisplayError("Failed to execute!", num);
+                    this.DisplayError("Failed to execute!", retVal);
                 }
             }
         }
@@ -279,10 +277,10 @@ namespace UCBioBSP.NET_SmartCardDemoCS
             UCBioAPI.Type.DEVICE_INFO_EX[] deviceInfoEx;
             short[] deviceID;
             uint nNumDevice;
-            uint num = this.m_UCBioAPI.EnumerateDevice(out nNumDevice, out deviceID, out deviceInfoEx);
-            if (num != 0)
+            uint retVal = this.m_UCBioAPI.EnumerateDevice(out nNumDevice, out deviceID, out deviceInfoEx);
+            if (retVal != 0)
             {
-                this.DisplayError("Failed to enumerate device!", num);
+                this.DisplayError("Failed to enumerate device!", retVal);
             }
             else
             {
@@ -346,9 +344,9 @@ namespace UCBioBSP.NET_SmartCardDemoCS
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            UCBioAPI.Type.VERSION pVersion = new UCBioAPI.Type.VERSION();
-            this.m_UCBioAPI.GetVersion(out pVersion);
-            this.Text = string.Format("C# SmartCard (BSP:v{0}.{1}.{2}.{3})", new object[] { pVersion.Major1, pVersion.Major2, pVersion.Minor1, pVersion.Minor2 });
+            UCBioAPI.Type.VERSION version = new UCBioAPI.Type.VERSION();
+            this.m_UCBioAPI.GetVersion(out version);
+            this.Text = string.Format("C# SmartCard (BSP:v{0}.{1}.{2}.{3})", new object[] { version.Major1, version.Major2, version.Minor1, version.Minor2 });
             this.EnumDeviceList();
         }
 
