@@ -154,7 +154,7 @@ namespace UCBioBSP.NET_SmartCardDemoCS
                 {
                     this.DisplayError("Failed to execute!", retVal);
                     // The failure text uses commas, unlike the space-separated success format.
-                    this.txtSerial.Text = string.Format("00, 00, 00, 00", new object[0]);
+                    this.txtSerial.Text = "00, 00, 00, 00";
                 }
                 else
                 {
@@ -219,8 +219,8 @@ namespace UCBioBSP.NET_SmartCardDemoCS
                 // then 0xFF. The data boxes start empty, and an empty or non-hex field throws
                 // before anything is written.
                 byte[] data = new byte[] { 
-                    (byte)Convert.ToInt64(this.txtBlockData1.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData2.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData3.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData4.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData5.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData6.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData7.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData8.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData9.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData10.Text, 0x10), 
-                    (byte)Convert.ToInt64(this.txtBlockData11.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData12.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData13.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData14.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData15.Text, 0x10), (byte)Convert.ToInt64(this.txtBlockData16.Text, 0x10)
+                    (byte)Convert.ToInt64(this.txtBlockData1.Text, 16), (byte)Convert.ToInt64(this.txtBlockData2.Text, 16), (byte)Convert.ToInt64(this.txtBlockData3.Text, 16), (byte)Convert.ToInt64(this.txtBlockData4.Text, 16), (byte)Convert.ToInt64(this.txtBlockData5.Text, 16), (byte)Convert.ToInt64(this.txtBlockData6.Text, 16), (byte)Convert.ToInt64(this.txtBlockData7.Text, 16), (byte)Convert.ToInt64(this.txtBlockData8.Text, 16), (byte)Convert.ToInt64(this.txtBlockData9.Text, 16), (byte)Convert.ToInt64(this.txtBlockData10.Text, 16), 
+                    (byte)Convert.ToInt64(this.txtBlockData11.Text, 16), (byte)Convert.ToInt64(this.txtBlockData12.Text, 16), (byte)Convert.ToInt64(this.txtBlockData13.Text, 16), (byte)Convert.ToInt64(this.txtBlockData14.Text, 16), (byte)Convert.ToInt64(this.txtBlockData15.Text, 16), (byte)Convert.ToInt64(this.txtBlockData16.Text, 16)
                  };
                 byte[] key = null;
                 UCBioAPI.SmartCard.AUTH_MODE authMode = this.GetAuthModeAndKey(out key);
@@ -319,20 +319,20 @@ namespace UCBioBSP.NET_SmartCardDemoCS
             key = new byte[6];
             if (this.rdbUseKeyA.Checked)
             {
-                key[0] = Convert.ToByte(this.txtKeyA1.Text, 0x10);
-                key[1] = Convert.ToByte(this.txtKeyA2.Text, 0x10);
-                key[2] = Convert.ToByte(this.txtKeyA3.Text, 0x10);
-                key[3] = Convert.ToByte(this.txtKeyA4.Text, 0x10);
-                key[4] = Convert.ToByte(this.txtKeyA5.Text, 0x10);
-                key[5] = Convert.ToByte(this.txtKeyA6.Text, 0x10);
+                key[0] = Convert.ToByte(this.txtKeyA1.Text, 16);
+                key[1] = Convert.ToByte(this.txtKeyA2.Text, 16);
+                key[2] = Convert.ToByte(this.txtKeyA3.Text, 16);
+                key[3] = Convert.ToByte(this.txtKeyA4.Text, 16);
+                key[4] = Convert.ToByte(this.txtKeyA5.Text, 16);
+                key[5] = Convert.ToByte(this.txtKeyA6.Text, 16);
                 return UCBioAPI.SmartCard.AUTH_MODE.MIFARE_AUTHENT1A;
             }
-            key[0] = Convert.ToByte(this.txtKeyB1.Text, 0x10);
-            key[1] = Convert.ToByte(this.txtKeyB2.Text, 0x10);
-            key[2] = Convert.ToByte(this.txtKeyB3.Text, 0x10);
-            key[3] = Convert.ToByte(this.txtKeyB4.Text, 0x10);
-            key[4] = Convert.ToByte(this.txtKeyB5.Text, 0x10);
-            key[5] = Convert.ToByte(this.txtKeyB6.Text, 0x10);
+            key[0] = Convert.ToByte(this.txtKeyB1.Text, 16);
+            key[1] = Convert.ToByte(this.txtKeyB2.Text, 16);
+            key[2] = Convert.ToByte(this.txtKeyB3.Text, 16);
+            key[3] = Convert.ToByte(this.txtKeyB4.Text, 16);
+            key[4] = Convert.ToByte(this.txtKeyB5.Text, 16);
+            key[5] = Convert.ToByte(this.txtKeyB6.Text, 16);
             return UCBioAPI.SmartCard.AUTH_MODE.MIFARE_AUTHENT1B;
         }
 
@@ -346,7 +346,7 @@ namespace UCBioBSP.NET_SmartCardDemoCS
         {
             UCBioAPI.Type.VERSION version = new UCBioAPI.Type.VERSION();
             this.m_UCBioAPI.GetVersion(out version);
-            this.Text = string.Format("C# SmartCard (BSP:v{0}.{1}.{2}.{3})", new object[] { version.Major1, version.Major2, version.Minor1, version.Minor2 });
+            this.Text = string.Format("C# SmartCard (BSP:v{0}.{1}.{2}.{3})", version.Major1, version.Major2, version.Minor1, version.Minor2);
             this.EnumDeviceList();
         }
 
