@@ -124,7 +124,7 @@ namespace UCBioBSP.NET_UIDemoCS
                         // Only the success path closes here. After a failed enroll, the device
                         // closes on the next Capture or Enroll click, on Cancel, or when the form
                         // closes.
-                        ret = ucBioAPI.CloseDevice((short)255);
+                        ret = ucBioAPI.CloseDevice(255);
 
                         txtStatus.Text = "Device Close Success!";
                     }
@@ -157,7 +157,7 @@ namespace UCBioBSP.NET_UIDemoCS
         private void btnCancel_Click(object sender, EventArgs e)
         {
             //ensure device close
-            ucBioAPI.CloseDevice((short)255);
+            ucBioAPI.CloseDevice(255);
 
             // Close also raises FormClosing, which closes device 255 a second time.
             Close();
@@ -230,8 +230,7 @@ namespace UCBioBSP.NET_UIDemoCS
 
 
             //user notification message
-            string strMsg = null;
-            strMsg = txtCaptionMsg.Text;
+            string strMsg = txtCaptionMsg.Text;
             // An empty box is passed as null rather than as an empty string.
             if (!string.IsNullOrEmpty(strMsg))
             {
@@ -294,9 +293,7 @@ namespace UCBioBSP.NET_UIDemoCS
 
         private UInt32 MyEnrollCallbackFunction(ref UCBioAPI.Type.ENROLL_CALLBACK_PARAM_0 pParam0, IntPtr pUserParam)
         {
-            string strMsg = null;
-
-            strMsg = string.Format("FingerID ==> {0}", pParam0.FingerID);
+            string strMsg = string.Format("FingerID ==> {0}", pParam0.FingerID);
             SetFinishResultText(strMsg);
 
             UInt32 nTemplateSize1 = pParam0.TemplateSize1;
@@ -406,7 +403,7 @@ namespace UCBioBSP.NET_UIDemoCS
             if (lblImageQuality.InvokeRequired)
             {
                 SetTextInvokeRequired sc = new SetTextInvokeRequired(SetImageQualityText);
-                this.Invoke(sc, new object[] { txt });
+                this.Invoke(sc, txt);
             }
             else
             {
@@ -425,7 +422,7 @@ namespace UCBioBSP.NET_UIDemoCS
             if (lblImageQuality.InvokeRequired)
             {
                 SetTextInvokeRequired sc = new SetTextInvokeRequired(SetFinishResultText);
-                this.Invoke(sc, new object[] { txt });
+                this.Invoke(sc, txt);
             }
             else
             {
@@ -453,7 +450,7 @@ namespace UCBioBSP.NET_UIDemoCS
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             //ensure device close
-            ucBioAPI.CloseDevice((short)255);
+            ucBioAPI.CloseDevice(255);
         }
 
         private void groupBox1_Enter(object sender, EventArgs e)
