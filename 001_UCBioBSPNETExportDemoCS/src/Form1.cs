@@ -47,7 +47,7 @@ namespace UCBioBSP.NET_ExportDemoCS
 
             ret = ucBioAPI.OpenDevice(deviceID);
 
-            if (ret == (uint)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
+            if (ret == UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
             {
                 ret = ucBioAPI.Capture(UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.FIR_PURPOSE.VERIFY,
                                        out hFIR,
@@ -55,7 +55,7 @@ namespace UCBioBSP.NET_ExportDemoCS
                                        null,
                                        null);
 
-                if (ret == (uint)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
+                if (ret == UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
                 {
                     // The export call takes the captured FIR by handle, not as a copy of its
                     // bytes.
@@ -70,7 +70,7 @@ namespace UCBioBSP.NET_ExportDemoCS
                                                         out templateData,
                                                         templateType);
 
-                    if (ret == (uint)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
+                    if (ret == UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
                     {
                         string str_Template = null;
                         // File format: each byte as a decimal number, separated by single spaces,
@@ -116,7 +116,7 @@ namespace UCBioBSP.NET_ExportDemoCS
 
             // ret holds the first failing code, since later steps are skipped. A cancelled save
             // leaves ret at NO_ERROR and the label unchanged.
-            if (ret != (uint)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
+            if (ret != UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
             {
                 lblStatus.Text = string.Format("Erro code : {0}", ret);
             }
@@ -173,11 +173,11 @@ namespace UCBioBSP.NET_ExportDemoCS
                                                     UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.FIR_PURPOSE.VERIFY,
                                                     out hFIR);
 
-                if (ret == (uint)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
+                if (ret == UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
                 {
                     ret = ucBioAPI.OpenDevice(deviceID);
 
-                    if (ret == (uint)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
+                    if (ret == UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
                     {
                         UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.INPUT_FIR inputFIR = new UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.INPUT_FIR();
                         inputFIR.Form = UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Type.INPUT_FIR_FORM.FIR_HANDLE;
@@ -189,7 +189,7 @@ namespace UCBioBSP.NET_ExportDemoCS
                         // when the call returns NO_ERROR.
                         ret = ucBioAPI.Verify(inputFIR, out isVerify, null, -1, null, null);
 
-                        if (ret == (uint)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
+                        if (ret == UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
                         {
                             if (isVerify) lblStatus.Text = "Succeeded to verify!";
                             else lblStatus.Text = "Failed to verify!";
@@ -200,7 +200,7 @@ namespace UCBioBSP.NET_ExportDemoCS
                 }
 
                 // Covers failures from TemplateToFIR, OpenDevice or Verify.
-                if (ret != (uint)UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
+                if (ret != UNIONCOMM.SDK.UCBioBSP.UCBioAPI.Error.NO_ERROR)
                 {
                     lblStatus.Text = string.Format("Erro code : {0}", ret);
                 }

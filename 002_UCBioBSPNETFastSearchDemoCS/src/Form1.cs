@@ -77,7 +77,7 @@ namespace UCBioBSP.NET_FastSearchDemoCS
                 return;
             }
             UInt32 retVal = m_UCBioAPI.OpenDevice(nDeviceID);
-            if (retVal != 0)
+            if (retVal != UCBioAPI.Error.NO_ERROR)
             {
                 this.SetStatusText("Failed to open device");
                 return;
@@ -87,7 +87,7 @@ namespace UCBioBSP.NET_FastSearchDemoCS
             UCBioAPI.Type.HFIR internFIR;
             retVal = m_UCBioAPI.Enroll(null, out internFIR, null, -1, null, null);
 
-            if (retVal == 0)
+            if (retVal == UCBioAPI.Error.NO_ERROR)
             {
                 UCBioAPI.Type.INPUT_FIR enrollFIR = new UCBioAPI.Type.INPUT_FIR();
                 enrollFIR.Form = UCBioAPI.Type.INPUT_FIR_FORM.FIR_HANDLE;
@@ -96,7 +96,7 @@ namespace UCBioBSP.NET_FastSearchDemoCS
                 UCBioAPI.FastSearch.FP_INFO[] fpInfo;
                 retVal = m_FastSearch.AddFIR(enrollFIR, userID, out fpInfo);//1st parameter is user ID
 
-                if (retVal == 0)
+                if (retVal == UCBioAPI.Error.NO_ERROR)
                 {
                     //add data to list
                     for(int i=0; i < fpInfo.Length; i++)
@@ -148,7 +148,7 @@ namespace UCBioBSP.NET_FastSearchDemoCS
                 lsvUser.Items.Clear();
 
                 UInt32 retVal = m_FastSearch.LoadDBFromFile(fileDlg.FileName);
-                if (retVal == 0)
+                if (retVal == UCBioAPI.Error.NO_ERROR)
                 {
                     UInt32 fpCount;
                     m_FastSearch.GetFpCount(out fpCount);
@@ -190,7 +190,7 @@ namespace UCBioBSP.NET_FastSearchDemoCS
             if (sfdlg.ShowDialog() == DialogResult.OK)
             {
                 UInt32 retVal = m_FastSearch.SaveDBToFile(sfdlg.FileName);
-                if (retVal == 0)
+                if (retVal == UCBioAPI.Error.NO_ERROR)
                 {
                     this.SetStatusText("Successfully saved to file!");
                 }
@@ -273,7 +273,7 @@ namespace UCBioBSP.NET_FastSearchDemoCS
 
             short nDeviceID = 255;
             UInt32 retVal = m_UCBioAPI.OpenDevice(nDeviceID);
-            if (retVal != 0)
+            if (retVal != UCBioAPI.Error.NO_ERROR)
             {
                 this.SetStatusText("Failed to open device!");
             }
@@ -285,7 +285,7 @@ namespace UCBioBSP.NET_FastSearchDemoCS
                     UCBioAPI.Type.HFIR internFIR = new UCBioAPI.Type.HFIR();
                     retVal = m_UCBioAPI.Capture(UCBioAPI.Type.FIR_PURPOSE.IDENTIFY, out internFIR, -1, null, null);
 
-                    if (retVal == 0)
+                    if (retVal == UCBioAPI.Error.NO_ERROR)
                     {
                         UCBioAPI.Type.INPUT_FIR probeFIR = new UCBioAPI.Type.INPUT_FIR();
                         probeFIR.Form = UCBioAPI.Type.INPUT_FIR_FORM.FIR_HANDLE;
@@ -317,7 +317,7 @@ namespace UCBioBSP.NET_FastSearchDemoCS
 
                         switch (retVal)
                         {
-                            case 0:
+                            case UCBioAPI.Error.NO_ERROR:
                                 //add data to list
                                 AddResultListView(MatchedID);
                                 break;

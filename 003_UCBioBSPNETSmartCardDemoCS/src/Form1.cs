@@ -100,7 +100,7 @@ namespace UCBioBSP.NET_SmartCardDemoCS
                 uint retVal = this.m_SmartCard.ReadBlock(sector, block, out data, key, authMode, UCBioAPI.SmartCard.LED_MODE.LED_ON);
                 // On failure all 16 fields are reset to "00", so old data is not mistaken for a
                 // fresh read.
-                if (retVal != 0)
+                if (retVal != UCBioAPI.Error.NO_ERROR)
                 {
                     this.DisplayError("Failed to execute!", retVal);
                     this.txtBlockData1.Text = string.Format("{0:X2}", 0);
@@ -150,7 +150,7 @@ namespace UCBioBSP.NET_SmartCardDemoCS
                 // returned array, not 4.
                 byte[] serial = new byte[4];
                 uint retVal = this.m_SmartCard.ReadSerial(out serial, UCBioAPI.SmartCard.LED_MODE.LED_ON);
-                if (retVal != 0)
+                if (retVal != UCBioAPI.Error.NO_ERROR)
                 {
                     this.DisplayError("Failed to execute!", retVal);
                     // The failure text uses commas, unlike the space-separated success format.
@@ -175,7 +175,7 @@ namespace UCBioBSP.NET_SmartCardDemoCS
             if (this.m_nLastOpenedDeviceID != 0)
             {
                 uint retVal = this.m_SmartCard.RFPowerOff();
-                if (retVal != 0)
+                if (retVal != UCBioAPI.Error.NO_ERROR)
                 {
                     this.DisplayError("Failed to RFPowerOff!", retVal);
                 }
@@ -197,7 +197,7 @@ namespace UCBioBSP.NET_SmartCardDemoCS
             if (this.m_nLastOpenedDeviceID != 0)
             {
                 uint retVal = this.m_SmartCard.RFPowerOn();
-                if (retVal != 0)
+                if (retVal != UCBioAPI.Error.NO_ERROR)
                 {
                     this.DisplayError("Failed to RFPowerOn!", retVal);
                 }
@@ -225,7 +225,7 @@ namespace UCBioBSP.NET_SmartCardDemoCS
                 byte[] key = null;
                 UCBioAPI.SmartCard.AUTH_MODE authMode = this.GetAuthModeAndKey(out key);
                 uint retVal = this.m_SmartCard.WriteBlock(sector, block, data, key, authMode, UCBioAPI.SmartCard.LED_MODE.LED_ON);
-                if (retVal != 0)
+                if (retVal != UCBioAPI.Error.NO_ERROR)
                 {
                     this.DisplayError("Failed to execute!", retVal);
                 }
@@ -244,7 +244,7 @@ namespace UCBioBSP.NET_SmartCardDemoCS
                 // selection this passes the initial ID 0.
                 this.m_UCBioAPI.CloseDevice(this.m_nLastOpenedDeviceID);
                 uint error = this.m_UCBioAPI.OpenDevice(nDeviceID);
-                if (error == 0)
+                if (error == UCBioAPI.Error.NO_ERROR)
                 {
                     this.m_nLastOpenedDeviceID = nDeviceID;
                 }
@@ -278,7 +278,7 @@ namespace UCBioBSP.NET_SmartCardDemoCS
             short[] deviceID;
             uint nNumDevice;
             uint retVal = this.m_UCBioAPI.EnumerateDevice(out nNumDevice, out deviceID, out deviceInfoEx);
-            if (retVal != 0)
+            if (retVal != UCBioAPI.Error.NO_ERROR)
             {
                 this.DisplayError("Failed to enumerate device!", retVal);
             }

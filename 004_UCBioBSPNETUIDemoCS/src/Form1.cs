@@ -57,7 +57,7 @@ namespace UCBioBSP.NET_UIDemoCS
             {
                 ModifyWindowOption(true);
                 UInt32 ret = ucBioAPI.OpenDevice(nDeviceID);
-                if (ret == 0u)
+                if (ret == UCBioAPI.Error.NO_ERROR)
                 {
                     // This ID is remembered so the next click's CloseDevice targets it.
                     openedDeviceID = nDeviceID;
@@ -113,11 +113,11 @@ namespace UCBioBSP.NET_UIDemoCS
                 ModifyWindowOption(false);
 
                 UInt32 ret = ucBioAPI.OpenDevice(nDeviceID);
-                if (ret == 0u)
+                if (ret == UCBioAPI.Error.NO_ERROR)
                 {
                     openedDeviceID = nDeviceID;
                     ret = ucBioAPI.Enroll(null, out mergedFIR, null, -1, null, winOption);
-                    if (ret == 0u)
+                    if (ret == UCBioAPI.Error.NO_ERROR)
                     {
                         hEnrolledFIR = mergedFIR;
                         txtStatus.Text = "Enroll Function Success!";
@@ -369,7 +369,7 @@ namespace UCBioBSP.NET_UIDemoCS
                         strMsg = string.Format("{0} (Timeout)", pParam1.Result);
                     }
                     break;
-                case 0:
+                case UCBioAPI.Error.NO_ERROR:
                     {
                         strMsg = string.Format("{0} (OK)", pParam1.Result);
                     }
